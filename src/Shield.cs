@@ -1,0 +1,24 @@
+using UnityEngine;
+
+/// <summary>
+/// Shows the shield mesh only while shield mode is on.
+/// </summary>
+public class Shield : MonoBehaviour {
+
+	void Update(){
+		
+		Shield_Render_Function();
+		
+	}
+	
+	public void Shield_Render_Function(){
+		
+		bool Control = true;
+		
+		if(Player_Statistics.Shield_Mode == Control) (renderer).enabled = true;
+		
+		if(!Player_Statistics.Shield_Mode) (renderer).enabled = false;
+		
+	}
+	
+}
