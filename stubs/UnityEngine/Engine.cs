@@ -33,6 +33,7 @@ namespace UnityEngine
 			routines.Clear();
 			time = fixedTime = 0;
 			Time.timeScale = 1;
+			Input.mousePosition = new Vector3(0, 0, 0);
 			Input.touchCount = 0;
 			Input.keysUp.Clear();
 			GUI.click = null;
