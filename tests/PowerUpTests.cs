@@ -31,9 +31,7 @@ public class PowerUpTests : Play
 	[Fact]
 	public void LaserModeShootsTheAsteroidAheadEveryFifthOfASecond()
 	{
-		Flying();
-		Spawn("Pick_Up_PreFabs/Player_Pick_Up_1", 0, 1, 3);
-		Assert.Contains("Texture Laser_Mode_Icon", Run("wait 0.1"));
+		FlyingWith(1, "Laser_Mode_Icon");
 		var asteroid = Spawn("Asteroid_PreFabs/Asteroid", 0, 1, 60);
 		var screen = Run("wait 0.4");
 		Assert.Equal(2, screen.Split("Laser_Sound").Length - 1);
@@ -45,9 +43,7 @@ public class PowerUpTests : Play
 	[Fact]
 	public void ShieldModeShattersAsteroidsWithoutACrash()
 	{
-		Flying();
-		Spawn("Pick_Up_PreFabs/Player_Pick_Up_2", 0, 1, 3);
-		Assert.Contains("Texture Shield_Mode_Icon", Run("wait 0.1"));
+		FlyingWith(2, "Shield_Mode_Icon");
 		Assert.True(Find("Shield").GetComponent<Renderer>().enabled);
 		Spawn("Asteroid_PreFabs/Asteroid", 0, 1, 30);
 		Assert.Contains("Asteroid_Shatter_Sound", Run("wait 0.4"));
@@ -57,9 +53,7 @@ public class PowerUpTests : Play
 	[Fact]
 	public void SlowMotionStopsBeforeAnAsteroidUntilTheWayIsClear()
 	{
-		Flying();
-		Spawn("Pick_Up_PreFabs/Player_Pick_Up_3", 0, 1, 3);
-		Assert.Contains("Texture Slow_Mo_Mode_Icon", Run("wait 0.1"));
+		FlyingWith(3, "Slow_Mo_Mode_Icon");
 		var asteroid = Spawn("Asteroid_PreFabs/Asteroid", 0, 1, 30);
 		Run("wait 0.5");
 		Assert.Equal(0, Player_Statistics.Game_Speed);
@@ -72,6 +66,14 @@ public class PowerUpTests : Play
 		Run("touch 700 96", "wait 0.5");
 		Assert.Equal(100, Player_Statistics.Game_Speed);
 		Assert.NotEqual(1, Count("Asteroid"));
+	}
+
+	/// <summary>Flying, with the mode of the pick-up that the player has just touched.</summary>
+	void FlyingWith(int pickUp, string icon)
+	{
+		Flying();
+		Spawn("Pick_Up_PreFabs/Player_Pick_Up_" + pickUp, 0, 1, 3);
+		Assert.Contains("Texture " + icon, Run("wait 0.1"));
 	}
 
 	static GameObject[] PickUps() => Engine.Roots.Where(o => o.name.StartsWith("Player_Pick_Up_")).ToArray();
