@@ -100,7 +100,7 @@ namespace UnityEngine
 		{
 			foreach (var o in objects.ToList())
 				foreach (var c in o.components.ToList())
-					if (!Pending(o) && c is MonoBehaviour b && b.enabled) Call(c, message);
+					if (c is MonoBehaviour b && b.enabled && !Pending(o)) Call(c, message);
 		}
 
 		internal static void Send(GameObject o, string message, params object[] args)
