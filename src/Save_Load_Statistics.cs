@@ -12,6 +12,11 @@ public class Save_Load_Statistics : MonoBehaviour
 	
 	public float Time_Record = 0;
 	
+	static string Save_Statistics_Path
+	{
+		get { return Application.persistentDataPath + "/Save_Statistics"; }
+	}
+	
 	void Awake ()
 	{
 		Construct_Save_Load_Statistics_Function ();
@@ -36,9 +41,9 @@ public class Save_Load_Statistics : MonoBehaviour
 	public virtual void Load_Statistics_Function ()
 	{
 		// Before the first save there is no file and the record stays 0.
-		if (File.Exists (Application.persistentDataPath + "/Save_Statistics"))
+		if (File.Exists (Save_Statistics_Path))
 		{
-			using (FileStream Save_File = File.OpenRead (Application.persistentDataPath + "/Save_Statistics"))
+			using (FileStream Save_File = File.OpenRead (Save_Statistics_Path))
 			{
 				Time_Record = ((Save_Statistics)new XmlSerializer (typeof(Save_Statistics)).Deserialize (Save_File)).Time_Record;
 			}
@@ -57,7 +62,7 @@ public class Save_Load_Statistics : MonoBehaviour
 		
 		Data.Time_Record = Time_Record;
 		
-		using (FileStream Save_File = File.Create (Application.persistentDataPath + "/Save_Statistics"))
+		using (FileStream Save_File = File.Create (Save_Statistics_Path))
 		{
 			new XmlSerializer (typeof(Save_Statistics)).Serialize (Save_File, Data);
 		}
