@@ -86,7 +86,10 @@ public class Laser_Origin_Point : MonoBehaviour
 			
 			Player_Statistics.Game_Speed += Player_Statistics.Game_Speed_Max * Player_Statistics.Player_Level * Time.deltaTime;
 			
-			Player_Statistics.Game_Speed = Player_Statistics.Game_Speed_Max;
+			if (Player_Statistics.Game_Speed > Player_Statistics.Game_Speed_Max)
+			{
+				Player_Statistics.Game_Speed = Player_Statistics.Game_Speed_Max;
+			}
 		}
 	}
 	

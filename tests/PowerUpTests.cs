@@ -63,7 +63,7 @@ public class PowerUpTests : Play
 		Run("wait 0.5");
 		Assert.Equal(z, asteroid.position.z);
 		Assert.Equal(1, Count("Asteroid"));
-		Run("touch 700 96", "wait 0.5");
+		Run("touch 700 96", "wait 1.2");
 		Assert.Equal(100, Player_Statistics.Game_Speed);
 		Assert.NotEqual(1, Count("Asteroid"));
 	}
