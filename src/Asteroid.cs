@@ -79,8 +79,6 @@ public class Asteroid : MonoBehaviour {
 	
 	void OnTriggerEnter(Collider Collision_Object){
 		
-		bool Control = true;
-		
 		if(Collision_Object.gameObject.tag == "Player"){
 			
 			// The player object must be named "Player" or Find returns null and this call throws.
@@ -100,7 +98,7 @@ public class Asteroid : MonoBehaviour {
 		
 		// A shield hit only destroys the asteroid while shield mode is on; otherwise the shield
 		// collider is ignored.
-		if(Collision_Object.gameObject.tag == "Shield" && Player_Statistics.Shield_Mode == Control){
+		if(Collision_Object.gameObject.tag == "Shield" && Player_Statistics.Shield_Mode){
 			
 			Load_Debris = (GameObject)Resources.Load("Asteroid_PreFabs/Asteroid_Debris");
 			Instantiate_Debris = ((GameObject)Instantiate (Load_Debris, transform.position, transform.rotation)).transform;

@@ -91,8 +91,6 @@ public class GUI_Buttons : MonoBehaviour {
 	
 	void OnGUI () {
 		
-		bool Control = true;
-		
 		GUIStyle Buttons_Style = new GUIStyle("button");
 		
 		// Font height is 60% of the button height.
@@ -142,7 +140,7 @@ public class GUI_Buttons : MonoBehaviour {
 			
 			// Game over buttons hide once Quit is set so the Yes/No confirmation takes their
 			// slots.
-			if(Game_State.Game_Over == Control && !(Game_State.Quit)){
+			if(Game_State.Game_Over && !(Game_State.Quit)){
 				
 				if(GUI.Button(new Rect(Button_X_Position, Button_2_Position, Button_Width, Button_Height), "Save and Retry", Buttons_Style)){
 				
@@ -166,7 +164,7 @@ public class GUI_Buttons : MonoBehaviour {
 				
 			}
 			
-			if(Game_State.Paused == Control && !(Game_State.Quit) && !(Game_State.Game_Over)){
+			if(Game_State.Paused && !(Game_State.Quit) && !(Game_State.Game_Over)){
 				
 				if(GUI.Button(new Rect(Button_X_Position, Button_4_Position, Button_Width, Button_Height), "Auto Pause: " + (string)Auto_Pause_Text, Buttons_Style)){
 					// The counter is advanced here first; Cycle_Auto_Pause_Function is expected to
@@ -214,7 +212,7 @@ public class GUI_Buttons : MonoBehaviour {
 				
 			}
 			
-			if(Game_State.Quit == Control){
+			if(Game_State.Quit){
 				
 				if(GUI.Button(new Rect(Button_X_Position, Button_2_Position, Button_Width, Button_Height), "Yes", Buttons_Style)){
 				

@@ -13,9 +13,7 @@ public class Laser_Mode_Icon : MonoBehaviour {
 	
 	public void Enable_Laser_Mode_Icon_Function(){
 		
-		bool Control = true;
-		
-		if(Player_Statistics.Laser_Mode == Control)
+		if(Player_Statistics.Laser_Mode)
 			(guiTexture).enabled = true;
 		
 		else

@@ -27,11 +27,9 @@ public class New_Record_Text : MonoBehaviour {
 	
 	public void Initialize_Alpha_Function(){
 		
-		int Control = 0;
-		
 		Color Texture_Color = guiTexture.color;
 		// Starts invisible so nothing shows until a record is set.
-		Texture_Color.a = Control;
+		Texture_Color.a = 0;
 		guiTexture.color = Texture_Color;
 		
 		(guiTexture).enabled = false;
@@ -40,16 +38,12 @@ public class New_Record_Text : MonoBehaviour {
 	
 	public void New_Record_Text_Function(){
 		
-		bool Control = true;
-		
 		Color Texture_Color;
 		
-		if(Player_Statistics.New_Record == Control){
-			
-			int Control_1 = 1;
+		if(Player_Statistics.New_Record){
 			
 			Texture_Color = guiTexture.color;
-			Texture_Color.a = Control_1;
+			Texture_Color.a = 1;
 			guiTexture.color = Texture_Color;
 			
 			(guiTexture).enabled = true;
@@ -57,7 +51,7 @@ public class New_Record_Text : MonoBehaviour {
 			// The flag is consumed, so each record triggers the flash once.
 			Player_Statistics.New_Record = false;}
 
-		if((guiTexture).enabled == Control){
+		if((guiTexture).enabled){
 		
 			Texture_Color = guiTexture.color;
 			// At 0.4 per second the texture fades from 1 to 0 in 2.5 seconds.

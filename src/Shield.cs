@@ -13,9 +13,7 @@ public class Shield : MonoBehaviour {
 	
 	public void Shield_Render_Function(){
 		
-		bool Control = true;
-		
-		if(Player_Statistics.Shield_Mode == Control) (renderer).enabled = true;
+		if(Player_Statistics.Shield_Mode) (renderer).enabled = true;
 		
 		if(!Player_Statistics.Shield_Mode) (renderer).enabled = false;
 		

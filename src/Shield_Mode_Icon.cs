@@ -13,9 +13,7 @@ public class Shield_Mode_Icon : MonoBehaviour {
 	
 	public void Enable_Shield_Mode_Icon_Function(){
 		
-		bool Control = true;
-		
-		if(Player_Statistics.Shield_Mode == Control)
+		if(Player_Statistics.Shield_Mode)
 			(guiTexture).enabled = true;
 		
 		else

@@ -14,9 +14,7 @@ public class Slow_Mo_Mode_Icon : MonoBehaviour {
 	
 	public void Enable_Slow_Mo_Mode_Icon_Function(){
 		
-		bool Control = true;
-		
-		if(Player_Statistics.Slow_Mo_Mode == Control)
+		if(Player_Statistics.Slow_Mo_Mode)
 			
 			 (guiTexture).enabled = true;
 		

@@ -39,9 +39,7 @@ public class Speed_Level_Text : MonoBehaviour {
 	
 	public IEnumerator Enable_Speed_Level_Text_Function(){
 		
-		bool Control = true;
-
-		if(Enable_Speed_Level_Text == Control){
+		if(Enable_Speed_Level_Text){
 			
 			// Clearing first means a second level-up within two seconds starts a new coroutine,
 			// and the older one hides the text early.
