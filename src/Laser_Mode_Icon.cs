@@ -14,10 +14,10 @@ public class Laser_Mode_Icon : MonoBehaviour {
 	public void Enable_Laser_Mode_Icon_Function(){
 		
 		if(Player_Statistics.Laser_Mode)
-			(guiTexture).enabled = true;
+			guiTexture.enabled = true;
 		
 		else
-			(guiTexture).enabled = false;
+			guiTexture.enabled = false;
 		
 	}
 	

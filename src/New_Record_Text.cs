@@ -32,7 +32,7 @@ public class New_Record_Text : MonoBehaviour {
 		Texture_Color.a = 0;
 		guiTexture.color = Texture_Color;
 		
-		(guiTexture).enabled = false;
+		guiTexture.enabled = false;
 		
 	}
 	
@@ -46,19 +46,19 @@ public class New_Record_Text : MonoBehaviour {
 			Texture_Color.a = 1;
 			guiTexture.color = Texture_Color;
 			
-			(guiTexture).enabled = true;
+			guiTexture.enabled = true;
 			
 			// The flag is consumed, so each record triggers the flash once.
 			Player_Statistics.New_Record = false;}
 
-		if((guiTexture).enabled){
+		if(guiTexture.enabled){
 		
 			Texture_Color = guiTexture.color;
 			// At 0.4 per second the texture fades from 1 to 0 in 2.5 seconds.
 			Texture_Color.a = guiTexture.color.a - (Alpha_Factor * Time.deltaTime);
 			guiTexture.color = Texture_Color;
 		
-			if(guiTexture.color.a <= 0) (guiTexture).enabled = false;
+			if(guiTexture.color.a <= 0) guiTexture.enabled = false;
 		}
 		
 	}

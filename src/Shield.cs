@@ -13,9 +13,9 @@ public class Shield : MonoBehaviour {
 	
 	public void Shield_Render_Function(){
 		
-		if(Player_Statistics.Shield_Mode) (renderer).enabled = true;
+		if(Player_Statistics.Shield_Mode) renderer.enabled = true;
 		
-		if(!Player_Statistics.Shield_Mode) (renderer).enabled = false;
+		if(!Player_Statistics.Shield_Mode) renderer.enabled = false;
 		
 	}
 	

@@ -14,10 +14,10 @@ public class Shield_Mode_Icon : MonoBehaviour {
 	public void Enable_Shield_Mode_Icon_Function(){
 		
 		if(Player_Statistics.Shield_Mode)
-			(guiTexture).enabled = true;
+			guiTexture.enabled = true;
 		
 		else
-			(guiTexture).enabled = false;
+			guiTexture.enabled = false;
 		
 	}
 	

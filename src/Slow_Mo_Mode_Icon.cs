@@ -16,11 +16,11 @@ public class Slow_Mo_Mode_Icon : MonoBehaviour {
 		
 		if(Player_Statistics.Slow_Mo_Mode)
 			
-			 (guiTexture).enabled = true;
+			 guiTexture.enabled = true;
 		
 		else
 			
-			(guiTexture).enabled = false;
+			guiTexture.enabled = false;
 			
 		
 	}

@@ -45,13 +45,13 @@ public class Speed_Level_Text : MonoBehaviour {
 			// and the older one hides the text early.
 			Enable_Speed_Level_Text = false;
 			
-			(guiText).enabled = true;
+			guiText.enabled = true;
 			
 			guiText.text = "SPEED LEVEL " + Player_Statistics.Player_Level;
 			
 			yield return new WaitForSeconds(2);
 			
-			(guiText).enabled = false;
+			guiText.enabled = false;
 		
 	}
 		
