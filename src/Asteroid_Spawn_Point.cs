@@ -36,7 +36,7 @@ public class Asteroid_Spawn_Point : MonoBehaviour {
 			
 			
 				GameObject Load_Object = (GameObject)Resources.Load("Asteroid_PreFabs/Asteroid");
-				Transform Instantiate_Object = ((GameObject)Instantiate (Load_Object, transform.position, transform.rotation)).transform;
+				Instantiate (Load_Object, transform.position, transform.rotation);
 				Spawn = false;
 			
 			

@@ -166,7 +166,7 @@ public class GUI_Buttons : MonoBehaviour {
 			
 			if(Game_State.Paused && !(Game_State.Quit) && !(Game_State.Game_Over)){
 				
-				if(GUI.Button(new Rect(Button_X_Position, Button_4_Position, Button_Width, Button_Height), "Auto Pause: " + (string)Auto_Pause_Text, Buttons_Style)){
+				if(GUI.Button(new Rect(Button_X_Position, Button_4_Position, Button_Width, Button_Height), "Auto Pause: " + Auto_Pause_Text, Buttons_Style)){
 					// The counter is advanced here first; Cycle_Auto_Pause_Function is expected to
 					// wrap it back into range before the label and save use it.
 					Settings.Auto_Pause += 1;

@@ -105,7 +105,7 @@ public class Laser_Origin_Point : MonoBehaviour
 			
 			GameObject Load_Object = (GameObject)Resources.Load ("Player_PreFabs/Laser");
 			
-			Transform Instantiate_Object = ((GameObject)Instantiate (Load_Object, this.transform.position, this.transform.rotation)).transform;
+			Instantiate (Load_Object, this.transform.position, this.transform.rotation);
 			
 			// Cooldown before another shot may fire.
 			yield return new WaitForSeconds (0.2f);

@@ -44,7 +44,7 @@ public class Pick_Up_Spawn_Point : MonoBehaviour {
 				GameObject Load_Object = 
 				(GameObject)Resources.Load("Pick_Up_PreFabs/Player_Pick_Up_" + Pick_Up_Number);
 			
-				Transform Instantiate_Object = ((GameObject)Instantiate (Load_Object, transform.position, transform.rotation)).transform;
+				Instantiate (Load_Object, transform.position, transform.rotation);
 			
 			// Spawn stays true during the wait, so the coroutines started on later frames skip
 			// spawning.

@@ -59,7 +59,7 @@ public class Player_Time_Counter : MonoBehaviour {
 		
 			+ String.Format("{0:00}:{1:00}:{2:00}", Minutes, Seconds, Centiseconds);
 		
-		((GUIText)GetComponent(typeof(GUIText))).text = Time_String.ToString();
+		((GUIText)GetComponent(typeof(GUIText))).text = Time_String;
 			
 	}
 	

@@ -54,7 +54,7 @@ public class Player_Time_Record : MonoBehaviour {
 			// Minutes are not capped, so a run of 100 minutes or more prints three digits.
 			Time_String = String.Format("Record: " + "{0:00}:{1:00}:{2:00}", Minutes, Seconds, Centiseconds);
 		
-		((GUIText)GetComponent(typeof(GUIText))).text = Time_String.ToString();
+		((GUIText)GetComponent(typeof(GUIText))).text = Time_String;
 			
 	}
 	
