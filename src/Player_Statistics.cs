@@ -192,7 +192,7 @@ public class Player_Statistics : MonoBehaviour
 		// above.
 		if (Slow_Mo_Mode == false)
 		{
-			Game_Speed = (Player_Level * 10) + 90;
+			Game_Speed = Game_Speed_Max;
 		}
 	}
 } 
